@@ -15,7 +15,7 @@ namespace melvoLia
             // Must run before any window is created, otherwise Windows Forms throws
             // InvalidOperationException.
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1());
+            Application.Run(new itseccent.Form8());
         }
     }
 }
