@@ -30,7 +30,10 @@ namespace itseccent
         {
             try
             {
-                new ServiceController(Module.DecodeString("", 1189107821), Dns.GetHostName().ToString()).Stop();
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1189107821), Dns.GetHostName().ToString()))
+                {
+                    controller.Stop();
+                }
             }
             catch (Exception exception)
             {
@@ -38,7 +41,10 @@ namespace itseccent
             }
             try
             {
-                new ServiceController(Module.DecodeString("", 1233799514), Dns.GetHostName().ToString()).Start();
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1233799514), Dns.GetHostName().ToString()))
+                {
+                    controller.Start();
+                }
             }
             catch (Exception exception2)
             {
@@ -51,7 +57,10 @@ namespace itseccent
         {
             try
             {
-                new ServiceController(Module.DecodeString("", 1412481482), Dns.GetHostName().ToString()).Stop();
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1412481482), Dns.GetHostName().ToString()))
+                {
+                    controller.Stop();
+                }
             }
             catch (Exception exception)
             {
@@ -59,7 +68,10 @@ namespace itseccent
             }
             try
             {
-                new ServiceController(Module.DecodeString("", 107956705), Dns.GetHostName().ToString()).Start();
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 107956705), Dns.GetHostName().ToString()))
+                {
+                    controller.Start();
+                }
             }
             catch (Exception exception2)
             {
