@@ -30,7 +30,7 @@ namespace itseccent
         {
             try
             {
-                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1189107821), Dns.GetHostName().ToString()))
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1189107821), Dns.GetHostName()))
                 {
                     controller.Stop();
                 }
@@ -41,7 +41,7 @@ namespace itseccent
             }
             try
             {
-                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1233799514), Dns.GetHostName().ToString()))
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1233799514), Dns.GetHostName()))
                 {
                     controller.Start();
                 }
@@ -57,7 +57,7 @@ namespace itseccent
         {
             try
             {
-                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1412481482), Dns.GetHostName().ToString()))
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 1412481482), Dns.GetHostName()))
                 {
                     controller.Stop();
                 }
@@ -68,7 +68,7 @@ namespace itseccent
             }
             try
             {
-                using (ServiceController controller = new ServiceController(Module.DecodeString("", 107956705), Dns.GetHostName().ToString()))
+                using (ServiceController controller = new ServiceController(Module.DecodeString("", 107956705), Dns.GetHostName()))
                 {
                     controller.Start();
                 }
