@@ -46,9 +46,9 @@ namespace itseccent
                     controller.Start();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception2.Message);
+                MessageBox.Show(exception.Message);
             }
             this.Close();
         }
@@ -73,9 +73,9 @@ namespace itseccent
                     controller.Start();
                 }
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                MessageBox.Show(exception2.Message);
+                MessageBox.Show(exception.Message);
             }
             this.Close();
         }
@@ -101,29 +101,29 @@ namespace itseccent
             this.panel1.BackColor = SystemColors.Control;
             this.panel1.Controls.Add(this.button1);
             this.panel1.Dock = DockStyle.Bottom;
-            this.panel1.Location = new Point(0, 0xd9);
+            this.panel1.Location = new Point(0, 217);
             this.panel1.Name = Module.DecodeString("", 1768687094);
-            this.panel1.Size = new Size(0x20f, 0x33);
+            this.panel1.Size = new Size(527, 51);
             this.panel1.TabIndex = 0;
             this.commandLink1.FlatStyle = FlatStyle.System;
-            this.commandLink1.Location = new Point(0x17, 0x38);
+            this.commandLink1.Location = new Point(23, 56);
             this.commandLink1.Name = Module.DecodeString("", 535729734);
-            this.commandLink1.Size = new Size(0x1e1, 0x4b);
+            this.commandLink1.Size = new Size(481, 75);
             this.commandLink1.TabIndex = 1;
             this.commandLink1.Text = Module.DecodeString("", 948544079);
             this.commandLink1.UseVisualStyleBackColor = true;
             this.commandLink1.Click += new EventHandler(this.commandLink1_Click);
             this.commandLink2.FlatStyle = FlatStyle.System;
-            this.commandLink2.Location = new Point(0x17, 0x89);
+            this.commandLink2.Location = new Point(23, 137);
             this.commandLink2.Name = Module.DecodeString("", 938356641);
-            this.commandLink2.Size = new Size(0x1e1, 0x3c);
+            this.commandLink2.Size = new Size(481, 60);
             this.commandLink2.TabIndex = 2;
             this.commandLink2.Text = Module.DecodeString("", 432527423);
             this.commandLink2.UseVisualStyleBackColor = true;
             this.commandLink2.Click += new EventHandler(this.commandLink2_Click);
-            this.button1.Location = new Point(440, 0x10);
+            this.button1.Location = new Point(440, 16);
             this.button1.Name = Module.DecodeString("", 1222783191);
-            this.button1.Size = new Size(0x4b, 0x17);
+            this.button1.Size = new Size(75, 23);
             this.button1.TabIndex = 0;
             this.button1.Text = Module.DecodeString("", 1786148137);
             this.button1.UseVisualStyleBackColor = true;
@@ -131,12 +131,12 @@ namespace itseccent
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            this.ClientSize = new Size(0x20f, 0x10c);
+            this.ClientSize = new Size(527, 268);
             this.Controls.Add(this.commandLink2);
             this.Controls.Add(this.commandLink1);
             this.Controls.Add(this.panel1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            base.Icon = (Icon) manager.GetObject(Module.DecodeString("", 2003940090));
+            this.Icon = (Icon) manager.GetObject(Module.DecodeString("", 2003940090));
             this.MaximizeBox = false;
             this.Name = Module.DecodeString("", 1823028461);
             this.StartPosition = FormStartPosition.CenterScreen;
